@@ -15,7 +15,7 @@ namespace Tubedown.ViewModels.Entries
         /// Logger and aggregator are resolved per instance at construction, so IoC must be
         /// configured before any entry is created.
         /// </summary>
-        private readonly ILogger logger = LogManager.GetCurrentClassLogger();
+        private readonly ILogger logger = NLog.LogManager.GetCurrentClassLogger();
 
         private readonly IEventAggregator eventAggregator = IoC.Get<IEventAggregator>();
 
